@@ -1,0 +1,9 @@
+namespace SolnoLor
+{
+    /// <summary>
+    /// Allgemeine Programunabhängige Funktionen
+    /// </summary>
+    public class ProgramUtils
+    {
+    }
+}
