@@ -131,7 +131,7 @@ namespace WMGrafikClient
             string strPerformanceSQL = "SELECT DISTINCT S.RESERVE_1, S.VON_DATUM " + SolnoLor.Konstanten.FROM_PERFORMANCE + " WHERE (SS.STARTNUMMER=" + sStartnummer + ")";
             // The date is written with DateTime.ToString between # signs, so its format follows
             // the current culture.
-            if (datum != null) strPerformanceSQL += "AND (S.VON_DATUM = #" + datum.Value.ToString() + ")";
+            if (datum != null) strPerformanceSQL += "AND (S.VON_DATUM = #" + datum.Value.ToString() + "#)";
             if (auswahlListe != null)
             {
                 string scheibenlisteSQL = string.Empty;
@@ -224,9 +224,8 @@ namespace WMGrafikClient
             exportOptionen.BreitePixel = StringUtils.NumericInteger(RegistryUtils.Lesen(SolnoLor.Konstanten.EXPORT_SONSTIGE_EXPORT_BREITE)).GetValueOrDefault();
             exportOptionen.HoehePixel = StringUtils.NumericInteger(RegistryUtils.Lesen(SolnoLor.Konstanten.EXPORT_SONSTIGE_EXPORT_HOEHE)).GetValueOrDefault();
 
-            // This block runs when the template setting reads as true under NumericBool. It writes
-            // one image per selected row, i.e. per target.
-            if (StringUtils.NumericBool(RegistryUtils.Lesen(SolnoLor.Konstanten.EXPORT_SONSTIGE_SCHABLONE_ANGELEGT)))
+            // One image per selected row, i.e. per target.
+            if (StringUtils.NumericInteger(RegistryUtils.Lesen(SolnoLor.Konstanten.EXPORT_SONSTIGE_SCHABLONE_ANGELEGT)).GetValueOrDefault() == (int)EXPORT_SCHABLONE_ANGELEGTE.SCHUSSBILD_JE_WAFFE)
             {
                 _view.BilderAnzahl = _view.GewaehlteEintraege.Count();
                 foreach (DataRow drCsvOrdner in _view.GewaehlteEintraege)

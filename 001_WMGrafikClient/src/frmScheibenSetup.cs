@@ -1,17 +1,635 @@
-using Infragistics.Win.UltraWinEditors;
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Windows.Forms;
-using WMGrafikClient.Services;
-using WMGrafikClient.ScheibenSetups;
-using WMGrafikClient.Supporting;
-using WMGrafikClient.Views;
+using SolnoLor;
+using WMGrafikDB.Model;
 
 namespace WMGrafikClient
 {
     public partial class frmScheibenSetup : Form, frmScheibenSetupIView
     {
+        private frmScheibenSetupPresenter _presenter;
+
+        public frmScheibenSetup()
+        {
+            InitializeComponent();
+            _presenter = new frmScheibenSetupPresenter(this);
+            // Shows the first target, which the list selects when it is filled.
+            _presenter.UpdateView();
+            UpdateZoom();
+        }
+
+        #region Eigenschaften
+
+        public IList<Scheiben> ScheibenAuswahl
+        {
+            get { return (IList<Scheiben>)lstScheibenAuswahl.DataSource; }
+            set
+            {
+                lstScheibenAuswahl.DisplayMember = "ScheibenName";
+                lstScheibenAuswahl.DataSource = value;
+            }
+        }
+
+        /// <summary>
+        /// The list entry with the same ID is selected, so a record freshly read from the database
+        /// selects its own entry.
+        /// </summary>
+        public Scheiben AktScheibe
+        {
+            get { return lstScheibenAuswahl.SelectedItem as Scheiben; }
+            set { lstScheibenAuswahl.SelectedIndex = ScheibenAuswahl.IndexOf(ScheibenAuswahl.FirstOrDefault(i => i.ID == value.ID)); }
+        }
+
+        public List<DictionaryEntry> ScheibenAnschlagAuswahl
+        {
+            get { return cmbScheibenAnschlag._GetDataSourceDictionaryEntryList(); }
+            set { cmbScheibenAnschlag._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeWinkelAuswahl
+        {
+            get { return cmbScheibenAnzeigeWinkel._GetDataSourceDictionaryEntryList(); }
+            set { cmbScheibenAnzeigeWinkel._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeRingeOptikAuswahl
+        {
+            get { return cmbAnzeigeRinge._GetDataSourceDictionaryEntryList(); }
+            set { cmbAnzeigeRinge._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeRingeFarbenOptikAuswahl
+        {
+            get { return cmbAnzeigeFarbe._GetDataSourceDictionaryEntryList(); }
+            set { cmbAnzeigeFarbe._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeDarstellungScheibeAuswahl
+        {
+            get { return cmbAnzeigeScheibeDarstellung._GetDataSourceDictionaryEntryList(); }
+            set { cmbAnzeigeScheibeDarstellung._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeHaltepunktLinienstaerkeAuswahl
+        {
+            get { return cmbHaltepunktDrawWidth._GetDataSourceDictionaryEntryList(); }
+            set { cmbHaltepunktDrawWidth._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeScheibenLinienstaerkeAuswahl
+        {
+            get { return cmbScheibenLineWidth._GetDataSourceDictionaryEntryList(); }
+            set { cmbScheibenLineWidth._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeScheiben3DLinienstaerkeAuswahl
+        {
+            get { return cmbScheibenLineWidth3D._GetDataSourceDictionaryEntryList(); }
+            set { cmbScheibenLineWidth3D._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeEinschussLinienstaerkeAuswahl
+        {
+            get { return cmbEinschussLineWidth._GetDataSourceDictionaryEntryList(); }
+            set { cmbEinschussLineWidth._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeEinschuss10LinienstaerkeAuswahl
+        {
+            get { return cmbEinschuss10LineWidth._GetDataSourceDictionaryEntryList(); }
+            set { cmbEinschuss10LineWidth._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeEinschuss09LinienstaerkeAuswahl
+        {
+            get { return cmbEinschuss09LineWidth._GetDataSourceDictionaryEntryList(); }
+            set { cmbEinschuss09LineWidth._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeEinschuss08LinienstaerkeAuswahl
+        {
+            get { return cmbEinschuss08LineWidth._GetDataSourceDictionaryEntryList(); }
+            set { cmbEinschuss08LineWidth._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public List<DictionaryEntry> AnzeigeTrefferzentrumLinienstaerkeAuswahl
+        {
+            get { return cmbTrefferzentrumDrawWidth._GetDataSourceDictionaryEntryList(); }
+            set { cmbTrefferzentrumDrawWidth._SetDataSourceForDictionaryEntryList(value); }
+        }
+
+        public DictionaryEntry GewaehlteFarbe
+        {
+            get { return (DictionaryEntry)cmbAnzeigeFarbe.SelectedItem; }
+        }
+
+        public int GewaehlterZoom
+        {
+            get { return sliderZoom.Value; }
+        }
+
+        public ANZEIGE_DARSTELLUNG GewaehlteAnsicht
+        {
+            get { return (ANZEIGE_DARSTELLUNG)cmbAnzeigeScheibeDarstellung._GetSelectedItemKey(); }
+        }
+
+        public ANZEIGE_RINGE GewaehlteAnzeigeRingOptik
+        {
+            get { return (ANZEIGE_RINGE)cmbAnzeigeRinge._GetSelectedItemKey(); }
+        }
+
+        public DateTime AenderungZeitpunkt
+        {
+            get { return txtAenderungZeitpunkt.Text.ToDateTimeOrNull().GetValueOrDefault(); }
+            set { txtAenderungZeitpunkt.Text = value.ToString(); }
+        }
+
+        public string AenderungUser
+        {
+            get { return txtAenderungUser.Text; }
+            set { txtAenderungUser.Text = value; }
+        }
+
+        public long? AenderungVersion
+        {
+            get { return txtAenderungVersion.Text.NumericLong(); }
+            set { txtAenderungVersion.Text = Convert.ToString(value); }
+        }
+
+        public string ScheibenName
+        {
+            get { return txtScheibenName.Text; }
+            set { txtScheibenName.Text = value; }
+        }
+
+        public string ScheibenKZ
+        {
+            get { return txtScheibenKZ.Text; }
+            set { txtScheibenKZ.Text = value; }
+        }
+
+        public long? ScheibenAnzRinge
+        {
+            get { return txtScheibenAnzRinge.Text.NumericLong(); }
+            set { txtScheibenAnzRinge.Text = Convert.ToString(value); }
+        }
+
+        public long? ScheibenRingAussen
+        {
+            get { return txtScheibenRingAussen.Text.NumericLong(); }
+            set { txtScheibenRingAussen.Text = Convert.ToString(value); }
+        }
+
+        public long? ScheibenZahlenBis
+        {
+            get { return txtScheibenZahlenBis.Text.NumericLong(); }
+            set { txtScheibenZahlenBis.Text = Convert.ToString(value); }
+        }
+
+        public double? ScheibenGesDurch
+        {
+            get { return txtScheibenGesDurch.Text.NumericDouble(); }
+            set { txtScheibenGesDurch.Text = Convert.ToString(value); }
+        }
+
+        public double? SpiegelDurch
+        {
+            get { return txtSpiegelDurch.Text.NumericDouble(); }
+            set { txtSpiegelDurch.Text = Convert.ToString(value); }
+        }
+
+        public double? ScheibenRingBreite
+        {
+            get { return txtScheibenRingBreite.Text.NumericDouble(); }
+            set { txtScheibenRingBreite.Text = Convert.ToString(value); }
+        }
+
+        public double? ScheibenDurch10er
+        {
+            get { return txtScheibenDurch10er.Text.NumericDouble(); }
+            set { txtScheibenDurch10er.Text = Convert.ToString(value); }
+        }
+
+        public double? ScheibenMoucheDurch
+        {
+            get { return txtScheibenMoucheDurch.Text.NumericDouble(); }
+            set { txtScheibenMoucheDurch.Text = Convert.ToString(value); }
+        }
+
+        public double? ScheibenTeilerfaktor
+        {
+            get { return txtScheibenTeilerfaktor.Text.NumericDouble(); }
+            set { txtScheibenTeilerfaktor.Text = Convert.ToString(value); }
+        }
+
+        public double? EinschussDurchmesser
+        {
+            get { return txtEinschussDurchmesser.Text.NumericDouble(); }
+            set { txtEinschussDurchmesser.Text = Convert.ToString(value); }
+        }
+
+        public long? HaltepunktForm
+        {
+            get { return txtHaltepunktForm.Text.NumericLong(); }
+            set { txtHaltepunktForm.Text = Convert.ToString(value); }
+        }
+
+        public double? HaltepunktDurchProz
+        {
+            get { return txtHaltepunktDurchProz.Text.NumericDouble(); }
+            set { txtHaltepunktDurchProz.Text = Convert.ToString(value); }
+        }
+
+        public long? ScheibenZahlenCenter
+        {
+            get { return txtScheibenZahlenCenter.Text.NumericLong(); }
+            set { txtScheibenZahlenCenter.Text = Convert.ToString(value); }
+        }
+
+        public long? ScheibenTeilerManuell
+        {
+            get { return txtScheibenTeilerManuell.Text.NumericLong(); }
+            set { txtScheibenTeilerManuell.Text = Convert.ToString(value); }
+        }
+
+        public double? TrefferzentrumDurchProz
+        {
+            get { return txtTrefferzentrumDurchProz.Text.NumericDouble(); }
+            set { txtTrefferzentrumDurchProz.Text = Convert.ToString(value); }
+        }
+
+        public bool ScheibeSpiegeln
+        {
+            get { return chkScheibeSpiegeln.Checked; }
+            set { chkScheibeSpiegeln.Checked = value; }
+        }
+
+        public DictionaryEntry ScheibenAnschlag
+        {
+            get { return (DictionaryEntry)cmbScheibenAnschlag.SelectedItem; }
+            set { cmbScheibenAnschlag._SetSelectedItemKey(value.Key); }
+        }
+
+        public DictionaryEntry EinschussLineWidth
+        {
+            get { return (DictionaryEntry)cmbEinschussLineWidth.SelectedItem; }
+            set { cmbEinschussLineWidth._SetSelectedItemKey(value.Key); }
+        }
+
+        public DictionaryEntry Einschuss10LineWidth
+        {
+            get { return (DictionaryEntry)cmbEinschuss10LineWidth.SelectedItem; }
+            set { cmbEinschuss10LineWidth._SetSelectedItemKey(value.Key); }
+        }
+
+        public DictionaryEntry Einschuss09LineWidth
+        {
+            get { return (DictionaryEntry)cmbEinschuss09LineWidth.SelectedItem; }
+            set { cmbEinschuss09LineWidth._SetSelectedItemKey(value.Key); }
+        }
+
+        public DictionaryEntry Einschuss08LineWidth
+        {
+            get { return (DictionaryEntry)cmbEinschuss08LineWidth.SelectedItem; }
+            set { cmbEinschuss08LineWidth._SetSelectedItemKey(value.Key); }
+        }
+
+        public DictionaryEntry ScheibenLineWidth
+        {
+            get { return (DictionaryEntry)cmbScheibenLineWidth.SelectedItem; }
+            set { cmbScheibenLineWidth._SetSelectedItemKey(value.Key); }
+        }
+
+        public DictionaryEntry HaltepunktDrawWidth
+        {
+            get { return (DictionaryEntry)cmbHaltepunktDrawWidth.SelectedItem; }
+            set { cmbHaltepunktDrawWidth._SetSelectedItemKey(value.Key); }
+        }
+
+        public DictionaryEntry ScheibenAnzeigeWinkel
+        {
+            get { return (DictionaryEntry)cmbScheibenAnzeigeWinkel.SelectedItem; }
+            set { cmbScheibenAnzeigeWinkel._SetSelectedItemKey(value.Key); }
+        }
+
+        public DictionaryEntry TrefferzentrumDrawWidth
+        {
+            get { return (DictionaryEntry)cmbTrefferzentrumDrawWidth.SelectedItem; }
+            set { cmbTrefferzentrumDrawWidth._SetSelectedItemKey(value.Key); }
+        }
+
+        public DictionaryEntry ScheibenLineWidth3D
+        {
+            get { return (DictionaryEntry)cmbScheibenLineWidth3D.SelectedItem; }
+            set { cmbScheibenLineWidth3D._SetSelectedItemKey(value.Key); }
+        }
+
+        // Each colour is its label's BackColor, each font its label's Font and ForeColor.
+
+        public string EinschussFillColor
+        {
+            get { return ColorFontUtils.Color2String(lblEinschussFillColor.BackColor); }
+            set { lblEinschussFillColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string EinschussBorderColor
+        {
+            get { return ColorFontUtils.Color2String(lblEinschussBorderColor.BackColor); }
+            set { lblEinschussBorderColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string Einschuss10FillColor
+        {
+            get { return ColorFontUtils.Color2String(lblEinschuss10FillColor.BackColor); }
+            set { lblEinschuss10FillColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string Einschuss10BorderColor
+        {
+            get { return ColorFontUtils.Color2String(lblEinschuss10BorderColor.BackColor); }
+            set { lblEinschuss10BorderColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string Einschuss09FillColor
+        {
+            get { return ColorFontUtils.Color2String(lblEinschuss09FillColor.BackColor); }
+            set { lblEinschuss09FillColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string Einschuss09BorderColor
+        {
+            get { return ColorFontUtils.Color2String(lblEinschuss09BorderColor.BackColor); }
+            set { lblEinschuss09BorderColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string Einschuss08FillColor
+        {
+            get { return ColorFontUtils.Color2String(lblEinschuss08FillColor.BackColor); }
+            set { lblEinschuss08FillColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string Einschuss08BorderColor
+        {
+            get { return ColorFontUtils.Color2String(lblEinschuss08BorderColor.BackColor); }
+            set { lblEinschuss08BorderColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string ScheibenBackColor
+        {
+            get { return ColorFontUtils.Color2String(lblScheibenBackColor.BackColor); }
+            set { lblScheibenBackColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string ScheibenForeColor
+        {
+            get { return ColorFontUtils.Color2String(lblScheibenForeColor.BackColor); }
+            set { lblScheibenForeColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string ScheibenBorderColor
+        {
+            get { return ColorFontUtils.Color2String(lblScheibenBorderColor.BackColor); }
+            set { lblScheibenBorderColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string SpiegelForeColor
+        {
+            get { return ColorFontUtils.Color2String(lblSpiegelForeColor.BackColor); }
+            set { lblSpiegelForeColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string SpiegelBorderColor
+        {
+            get { return ColorFontUtils.Color2String(lblSpiegelBorderColor.BackColor); }
+            set { lblSpiegelBorderColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string HaltepunktFillColor
+        {
+            get { return ColorFontUtils.Color2String(lblHaltepunktFillColor.BackColor); }
+            set { lblHaltepunktFillColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string HaltepunktBorderColor
+        {
+            get { return ColorFontUtils.Color2String(lblHaltepunktBorderColor.BackColor); }
+            set { lblHaltepunktBorderColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string TrefferzentrumColor
+        {
+            get { return ColorFontUtils.Color2String(lblTrefferzentrumColor.BackColor); }
+            set { lblTrefferzentrumColor.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string ScheibenBackColor3D
+        {
+            get { return ColorFontUtils.Color2String(lblScheibenBackColor3D.BackColor); }
+            set { lblScheibenBackColor3D.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string ScheibenForeColor3D
+        {
+            get { return ColorFontUtils.Color2String(lblScheibenForeColor3D.BackColor); }
+            set { lblScheibenForeColor3D.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string ScheibenBorderColor3D
+        {
+            get { return ColorFontUtils.Color2String(lblScheibenBorderColor3D.BackColor); }
+            set { lblScheibenBorderColor3D.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string SpiegelForeColor3D
+        {
+            get { return ColorFontUtils.Color2String(lblSpiegelBackColor3D.BackColor); }
+            set { lblSpiegelBackColor3D.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string SpiegelBorderColor3D
+        {
+            get { return ColorFontUtils.Color2String(lblSpiegelBorderColor3D.BackColor); }
+            set { lblSpiegelBorderColor3D.BackColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string ScheibenFont
+        {
+            get { return ColorFontUtils.Fonts2String(lblScheibenFont.Font); }
+            set { lblScheibenFont.Font = ColorFontUtils.FontsFromString(value); }
+        }
+
+        public string ScheibenFontColor
+        {
+            get { return ColorFontUtils.Color2String(lblScheibenFont.ForeColor); }
+            set { lblScheibenFont.ForeColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string SpiegelFont
+        {
+            get { return ColorFontUtils.Fonts2String(lblSpiegelFont.Font); }
+            set { lblSpiegelFont.Font = ColorFontUtils.FontsFromString(value); }
+        }
+
+        public string SpiegelFontColor
+        {
+            get { return ColorFontUtils.Color2String(lblSpiegelFont.ForeColor); }
+            set { lblSpiegelFont.ForeColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string ScheibenFont3D
+        {
+            get { return ColorFontUtils.Fonts2String(lblScheibenFont3D.Font); }
+            set { lblScheibenFont3D.Font = ColorFontUtils.FontsFromString(value); }
+        }
+
+        public string ScheibenFontColor3D
+        {
+            get { return ColorFontUtils.Color2String(lblScheibenFont3D.ForeColor); }
+            set { lblScheibenFont3D.ForeColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        public string SpiegelFont3D
+        {
+            get { return ColorFontUtils.Fonts2String(lblSpiegelFont3D.Font); }
+            set { lblSpiegelFont3D.Font = ColorFontUtils.FontsFromString(value); }
+        }
+
+        public string SpiegelFontColor3D
+        {
+            get { return ColorFontUtils.Color2String(lblSpiegelFont3D.ForeColor); }
+            set { lblSpiegelFont3D.ForeColor = ColorFontUtils.ColorFromString(value); }
+        }
+
+        #endregion
+
+        private void picScheibe_Paint(object sender, PaintEventArgs e)
+        {
+            if (_presenter != null)
+                _presenter.ZeichneScheibe(e.Graphics, picScheibe);
+        }
+
+        private void UpdateZoom()
+        {
+            lblZoomProzent.Text = sliderZoom.Value + " %";
+            picScheibe.Invalidate();
+        }
+
+        //...........................................................................
+        /// <summary>
+        /// Ereignisbehandlung
+        /// </summary>
+        //...........................................................................
+        private void lblScheibenBackColor_Click(object sender, EventArgs e)
+        {
+            lblScheibenBackColor.BackColor = _presenter.ChangeColor(lblScheibenBackColor.BackColor);
+        }
+
+        //...........................................................................
+        /// <summary>
+        /// Ereignisbehandlung
+        /// </summary>
+        //...........................................................................
+        private void lblScheibenForeColor_Click(object sender, EventArgs e)
+        {
+            lblScheibenForeColor.BackColor = _presenter.ChangeColor(lblScheibenForeColor.BackColor);
+        }
+
+        //...........................................................................
+        /// <summary>
+        /// Ereignisbehandlung
+        /// </summary>
+        //...........................................................................
+        private void lblSpiegelForeColor_Click(object sender, EventArgs e)
+        {
+            lblSpiegelForeColor.BackColor = _presenter.ChangeColor(lblSpiegelForeColor.BackColor);
+        }
+
+        //...........................................................................
+        /// <summary>
+        /// Ereignisbehandlung
+        /// </summary>
+        //...........................................................................
+        private void lblSpiegelBorderColor_Click(object sender, EventArgs e)
+        {
+            lblSpiegelBorderColor.BackColor = _presenter.ChangeColor(lblSpiegelBorderColor.BackColor);
+        }
+
+        //...........................................................................
+        /// <summary>
+        /// Ereignisbehandlung
+        /// </summary>
+        //...........................................................................
+        private void lblEinschussFillColor_Click(object sender, EventArgs e)
+        {
+            lblEinschussFillColor.BackColor = _presenter.ChangeColor(lblEinschussFillColor.BackColor);
+        }
+
+        //...........................................................................
+        /// <summary>
+        /// Ereignisbehandlung
+        /// </summary>
+        //...........................................................................
+        private void lblEinschussBorderColor_Click(object sender, EventArgs e)
+        {
+            lblEinschussBorderColor.BackColor = _presenter.ChangeColor(lblEinschussBorderColor.BackColor);
+        }
+
+        //...........................................................................
+        /// <summary>
+        /// Ereignisbehandlung
+        /// </summary>
+        //...........................................................................
+        private void lblHaltepunktFillColor_Click(object sender, EventArgs e)
+        {
+            lblHaltepunktFillColor.BackColor = _presenter.ChangeColor(lblHaltepunktFillColor.BackColor);
+        }
+
+        //...........................................................................
+        /// <summary>
+        /// Ereignisbehandlung
+        /// </summary>
+        //...........................................................................
+        private void lblHaltepunktBorderColor_Click(object sender, EventArgs e)
+        {
+            lblHaltepunktBorderColor.BackColor = _presenter.ChangeColor(lblHaltepunktBorderColor.BackColor);
+        }
+
+        //...........................................................................
+        /// <summary>
+        /// Ereignisbehandlung
+        /// </summary>
+        //...........................................................................
+        private void lblScheibenFont_Click(object sender, EventArgs e)
+        {
+            Tuple<bool, System.Drawing.Font, System.Drawing.Color> returnValue = _presenter.ChangeFontAndColor(lblScheibenFont.Font, lblScheibenFont.ForeColor);
+
+            if (returnValue.Item1)
+            {
+                lblScheibenFont.Font = returnValue.Item2;
+                lblScheibenFont.ForeColor = returnValue.Item3;
+            }
+        }
+
+        //...........................................................................
+        /// <summary>
+        /// Ereignisbehandlung
+        /// </summary>
+        //...........................................................................
+        private void lblSpiegelFont_Click(object sender, EventArgs e)
+        {
+            Tuple<bool, System.Drawing.Font, System.Drawing.Color> returnValue = _presenter.ChangeFontAndColor(lblSpiegelFont.Font, lblSpiegelFont.ForeColor);
+
+            if (returnValue.Item1)
+            {
+                lblSpiegelFont.Font = returnValue.Item2;
+                lblSpiegelFont.ForeColor = returnValue.Item3;
+            }
+        }
 
         //...........................................................................
         /// <summary>

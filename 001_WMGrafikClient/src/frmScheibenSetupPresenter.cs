@@ -131,6 +131,7 @@ namespace WMGrafikClient
             _view.ScheibenFont3D = _aktScheibe.ScheibenFont3D;
             _view.ScheibenFontColor3D = _aktScheibe.ScheibenFontColor3D;
             _view.ScheibenForeColor3D = _aktScheibe.ScheibenForeColor3D;
+            _view.ScheibenLineWidth3D = new DictionaryEntry() { Key = _aktScheibe.ScheibenLineWidth3D, Value = _aktScheibe.ScheibenLineWidth3D };
 
             //trefferzentrum
             _view.TrefferzentrumColor = _aktScheibe.TrefferzentrumColor;
@@ -208,6 +209,7 @@ namespace WMGrafikClient
             _aktScheibe.ScheibenFont3D = _view.ScheibenFont3D;
             _aktScheibe.ScheibenFontColor3D = _view.ScheibenFontColor3D;
             _aktScheibe.ScheibenForeColor3D = _view.ScheibenForeColor3D;
+            _aktScheibe.ScheibenLineWidth3D = StringUtils.NumericLong(_view.ScheibenLineWidth3D.Key.ToString());
 
             //trefferzentrum
             _aktScheibe.TrefferzentrumColor = _view.TrefferzentrumColor;
@@ -262,8 +264,7 @@ namespace WMGrafikClient
 
         /// <summary>
         /// Applies the view's 2D and 3D target colours, fonts and line widths to every record read
-        /// from the database. Line widths are read from Value, where Form2Daten reads Key. For
-        /// entries built in Daten2FormEinzel both hold the same number.
+        /// from the database and stores each. Line widths are read from Key, as in Form2Daten.
         /// </summary>
         public void SaveAllColorScheibe()
         {
@@ -274,16 +275,17 @@ namespace WMGrafikClient
                 i.ScheibenBackColor = _view.ScheibenBackColor;
                 i.ScheibenBorderColor = _view.ScheibenBorderColor;
                 i.ScheibenForeColor = _view.ScheibenForeColor;
-                i.ScheibenLineWidth = StringUtils.NumericLong(_view.ScheibenLineWidth.Value.ToString());
+                i.ScheibenLineWidth = StringUtils.NumericLong(_view.ScheibenLineWidth.Key.ToString());
                 i.ScheibenFont = _view.ScheibenFont;
                 i.ScheibenFontColor = _view.ScheibenFontColor;
 
                 i.ScheibenBackColor3D = _view.ScheibenBackColor3D;
                 i.ScheibenBorderColor3D = _view.ScheibenBorderColor3D;
                 i.ScheibenForeColor3D = _view.ScheibenForeColor3D;
-                i.ScheibenLineWidth3D = StringUtils.NumericLong(_view.ScheibenLineWidth3D.Value.ToString());
+                i.ScheibenLineWidth3D = StringUtils.NumericLong(_view.ScheibenLineWidth3D.Key.ToString());
                 i.ScheibenFont3D = _view.ScheibenFont3D;
                 i.ScheibenFontColor3D = _view.ScheibenFontColor3D;
+                scheibenSetupSQLite.Speichern<Scheiben>(i);
             }
         }
 
@@ -304,7 +306,7 @@ namespace WMGrafikClient
                 i.SpiegelFont3D = _view.SpiegelFont3D;
                 i.SpiegelFontColor3D = _view.SpiegelFontColor3D;
                 i.SpiegelForeColor3D = _view.SpiegelForeColor3D;
-
+                scheibenSetupSQLite.Speichern<Scheiben>(i);
             }
         }
 
@@ -319,21 +321,21 @@ namespace WMGrafikClient
             {
                 i.Einschuss08BorderColor = _view.Einschuss08BorderColor;
                 i.Einschuss08FillColor = _view.Einschuss08FillColor;
-                i.Einschuss08LineWidth = StringUtils.NumericLong(_view.Einschuss08LineWidth.Value.ToString());
-                i.Einschuss08LineWidth = StringUtils.NumericLong(_view.Einschuss08LineWidth.Value.ToString());
+                i.Einschuss08LineWidth = StringUtils.NumericLong(_view.Einschuss08LineWidth.Key.ToString());
+                i.Einschuss08LineWidth = StringUtils.NumericLong(_view.Einschuss08LineWidth.Key.ToString());
                 i.Einschuss09BorderColor = _view.Einschuss09BorderColor;
                 i.Einschuss09FillColor = _view.Einschuss09FillColor;
-                i.Einschuss09LineWidth = StringUtils.NumericLong(_view.Einschuss09LineWidth.Value.ToString());
-                i.Einschuss09LineWidth = StringUtils.NumericLong(_view.Einschuss09LineWidth.Value.ToString());
+                i.Einschuss09LineWidth = StringUtils.NumericLong(_view.Einschuss09LineWidth.Key.ToString());
+                i.Einschuss09LineWidth = StringUtils.NumericLong(_view.Einschuss09LineWidth.Key.ToString());
                 i.Einschuss10BorderColor = _view.Einschuss10BorderColor;
                 i.Einschuss10FillColor = _view.Einschuss10FillColor;
-                i.Einschuss10LineWidth = StringUtils.NumericLong(_view.Einschuss10LineWidth.Value.ToString());
-                i.Einschuss10LineWidth = StringUtils.NumericLong(_view.Einschuss10LineWidth.Value.ToString());
+                i.Einschuss10LineWidth = StringUtils.NumericLong(_view.Einschuss10LineWidth.Key.ToString());
+                i.Einschuss10LineWidth = StringUtils.NumericLong(_view.Einschuss10LineWidth.Key.ToString());
                 i.EinschussBorderColor = _view.EinschussBorderColor;
                 i.EinschussFillColor = _view.EinschussFillColor;
-                i.EinschussLineWidth = StringUtils.NumericLong(_view.EinschussLineWidth.Value.ToString());
-                i.EinschussLineWidth = StringUtils.NumericLong(_view.EinschussLineWidth.Value.ToString());
-
+                i.EinschussLineWidth = StringUtils.NumericLong(_view.EinschussLineWidth.Key.ToString());
+                i.EinschussLineWidth = StringUtils.NumericLong(_view.EinschussLineWidth.Key.ToString());
+                scheibenSetupSQLite.Speichern<Scheiben>(i);
             }
         }
 
@@ -347,11 +349,11 @@ namespace WMGrafikClient
             foreach (Scheiben     i in tmp)
             {
                 i.HaltepunktBorderColor = _view.HaltepunktBorderColor;
-                i.HaltepunktDrawWidth = StringUtils.NumericLong(_view.HaltepunktDrawWidth.Value.ToString());
+                i.HaltepunktDrawWidth = StringUtils.NumericLong(_view.HaltepunktDrawWidth.Key.ToString());
                 i.HaltepunktDurchProz = _view.HaltepunktDurchProz;
                 i.HaltepunktFillColor = _view.HaltepunktFillColor;
                 i.HaltepunktForm = _view.HaltepunktForm;
-
+                scheibenSetupSQLite.Speichern<Scheiben>(i);
             }
         }
 
@@ -365,8 +367,9 @@ namespace WMGrafikClient
             foreach (Scheiben     i in tmp)
             {
                 i.TrefferzentrumColor = _view.TrefferzentrumColor;
-                i.TrefferzentrumDrawWidth = StringUtils.NumericLong(_view.TrefferzentrumDrawWidth.Value.ToString());
+                i.TrefferzentrumDrawWidth = StringUtils.NumericLong(_view.TrefferzentrumDrawWidth.Key.ToString());
                 i.TrefferzentrumDurchProz = _view.TrefferzentrumDurchProz;
+                scheibenSetupSQLite.Speichern<Scheiben>(i);
             }
         }
 
@@ -467,7 +470,7 @@ namespace WMGrafikClient
 
             var schussOpt = new SchussOptik ( );
             // The hold point is never drawn in the preview.
-            schussOpt.SchussAktiv.AnzeigeHaltePunkt = ANZEIGE_HALTEPUNKT.OHNE;
+            schussOpt.SchussAktiv.AnzeigeHaltePunkt = ANZEIGE_HALTEPUNKT.OHNE_HALTEPUNKT;
             schussOpt.SchussAktiv.AnzeigeRinge = _view.GewaehlteAnzeigeRingOptik;
 
             // The selected combobox key is cast directly to the enum, so the keys must be

@@ -466,7 +466,7 @@ namespace SolnoLor
 			ColumnsCollection cols = grid.DisplayLayout.Bands[0].Columns;
 			if (cols.Exists(columnname))
 			{
-				cols[columnname].Style = ColumnStyle.CheckBox;
+				cols[columnname].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
 				if (cellClickallowEdit) cols[columnname].CellActivation = Activation.AllowEdit;
 			}
 		}
@@ -951,7 +951,7 @@ namespace SolnoLor
 			foreach (var item in columnnames)
 			{
 				// Uses no Exists check, so every name must be an existing band-0 column.
-				grid.DisplayLayout.Bands[0].Columns[item].Style = ColumnStyle.CheckBox;
+				grid.DisplayLayout.Bands[0].Columns[item].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
 				if (cellClickallowEdit) grid.DisplayLayout.Bands[0].Columns[item].CellActivation = Activation.AllowEdit;
 			}
 		}

@@ -73,7 +73,7 @@ namespace WMGrafikBL
                 case EXPORT_FORMAT.BMP:
                     bmpImageZiel.Save(exportOptionen.sZielDatei, ImageFormat.Bmp);
                     break;
-                case EXPORT_FORMAT.JPEG:
+                case EXPORT_FORMAT.JPG:
                     bmpImageZiel.Save(exportOptionen.sZielDatei, ImageFormat.Jpeg);
                     break;
                 case EXPORT_FORMAT.PNG:
@@ -109,7 +109,7 @@ namespace WMGrafikBL
                 case EXPORT_FORMAT.BMP:
                     sExtension   = ".bmp";
                     break;
-                case EXPORT_FORMAT.JPEG:
+                case EXPORT_FORMAT.JPG:
                     sExtension = ".jpeg";
                     break;
                 case EXPORT_FORMAT.PNG:
@@ -165,7 +165,7 @@ namespace WMGrafikBL
                 case EXPORT_FORMAT.BMP:
                     imgMini.Save(sMiniBildDateiname, ImageFormat.Bmp);
                     break;
-                case EXPORT_FORMAT.JPEG:
+                case EXPORT_FORMAT.JPG:
                     imgMini.Save(sMiniBildDateiname, ImageFormat.Jpeg);
                     break;
                 case EXPORT_FORMAT.PNG:

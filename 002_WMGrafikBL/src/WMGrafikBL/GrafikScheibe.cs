@@ -196,7 +196,7 @@ namespace WMGrafikBL
 
         public void ZeichnenScheibe()
         {
-            if (_scheibeOptik.Anzeige23D == ANZEIGE_DARSTELLUNG.ANZEIGE2D)
+            if (_scheibeOptik.Anzeige23D == ANZEIGE_DARSTELLUNG.DARSTELLUNG_2D)
             {
                 ZeichnenScheibe(_e);
             }
@@ -551,20 +551,20 @@ namespace WMGrafikBL
         /// </summary>
         public void ZeichnenSchuss(IList<Treffer> einzelSchusses, SchussOptik optikSchuss)
         {
-            if (_scheibeOptik.Anzeige23D == ANZEIGE_DARSTELLUNG.ANZEIGE2D)
+            if (_scheibeOptik.Anzeige23D == ANZEIGE_DARSTELLUNG.DARSTELLUNG_2D)
             {
                 switch (optikSchuss.SchussAktiv.AnzeigeHaltePunkt)
                 {
-                    case ANZEIGE_HALTEPUNKT.SCHUSS:
+                    case ANZEIGE_HALTEPUNKT.OHNE_HALTEPUNKT:
                         ZeichnenSchussIntern(einzelSchusses, optikSchuss);
                         break;
                     // Shots are drawn first so that the aim-point marker is painted on top of
                     // them.
-                    case ANZEIGE_HALTEPUNKT.BEIDE:
+                    case ANZEIGE_HALTEPUNKT.MIT_HALTEPUNKT:
                         ZeichnenSchussIntern(einzelSchusses, optikSchuss);
                         ZeichnenHaltepunkt(einzelSchusses, true);
                         break;
-                    case ANZEIGE_HALTEPUNKT.HALTEPUNKT:
+                    case ANZEIGE_HALTEPUNKT.NUR_HALTEPUNKT:
                         ZeichnenHaltepunkt(einzelSchusses, true);
                         break;
                 }
@@ -638,11 +638,11 @@ namespace WMGrafikBL
 
                     switch (AnzeigeRinge)
                     {
-                        case ANZEIGE_RINGE.ZIELPUNKT:
+                        case ANZEIGE_RINGE.ZENTRUM:
                             Pen zielpunktPen = new Pen(ColorFontUtils.ColorFromString(Transparenz, ScheibeDaten.TrefferzentrumColor), (float)ScheibeDaten.TrefferzentrumDrawWidth.Value);
                             // Colour bands by ring value: 10 and above, from 9 up to below 10, and
                             // below 9. The three checks do not overlap, so exactly one applies.
-                            if (AnzeigeFarbe == ANZEIGE_FARBEN.FARBE)
+                            if (AnzeigeFarbe == ANZEIGE_FARBEN.RINGWERT)
                             {
                                 if (einSchuss.Ring >= 10)
                                 {
@@ -677,18 +677,18 @@ namespace WMGrafikBL
 
                             zielpunktPen.Dispose();
                             break;
-                        case ANZEIGE_RINGE.SCHUSS:
+                        case ANZEIGE_RINGE.VOLL:
                         // SCHUSS and RINGE share a path. SCHUSS fills the disc and outlines it,
                         // while RINGE draws only the outline, so in RINGE mode the pen carries the
                         // ring colour, taken from the fill colours.
-                        case ANZEIGE_RINGE.RINGE:
+                        case ANZEIGE_RINGE.RING:
                             Color PenFarbe = ColorFontUtils.ColorFromString(Transparenz, ScheibeDaten.EinschussBorderColor);
                             Pen einschussPen = new Pen(PenFarbe, (float)ScheibeDaten.EinschussLineWidth);
                             
                             SolidBrush einschussBrush = new SolidBrush(ColorFontUtils.ColorFromString(Transparenz, ScheibeDaten.EinschussFillColor));
-                            if (AnzeigeFarbe == ANZEIGE_FARBEN.FARBE)
+                            if (AnzeigeFarbe == ANZEIGE_FARBEN.RINGWERT)
                             {
-                                if (AnzeigeRinge == ANZEIGE_RINGE.SCHUSS)
+                                if (AnzeigeRinge == ANZEIGE_RINGE.VOLL)
                                 {
                                     if (einSchuss.Ring >= 10)
                                     {
@@ -727,7 +727,7 @@ namespace WMGrafikBL
                                 // The fill always takes the highlight colour, but only RINGE mode,
                                 // which shows only the outline, also gets a thicker highlight pen.
                                 einschussBrush.Color = ColorFontUtils.ColorFromString(optik.BesterSchussColor);
-                                if(AnzeigeRinge == ANZEIGE_RINGE.RINGE)
+                                if(AnzeigeRinge == ANZEIGE_RINGE.RING)
                                 {
                                     einschussPen = new Pen(ColorFontUtils.ColorFromString(optik.BesterSchussColor), (float)ScheibeDaten.Einschuss10LineWidth * 2);
                                 }
@@ -740,7 +740,7 @@ namespace WMGrafikBL
                             Y = Convert.ToSingle(anschlagSchuss.Y) / 100 * basisFaktor + pointY - durch / 2;
                             _e.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 
-                            if (AnzeigeRinge == ANZEIGE_RINGE.SCHUSS)
+                            if (AnzeigeRinge == ANZEIGE_RINGE.VOLL)
                             {
                                 _e.FillEllipse(einschussBrush, X, Y, durch, durch);
                             }

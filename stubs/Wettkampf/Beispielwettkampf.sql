@@ -1,0 +1,48 @@
+-- Sample competition (stand-in for a Jet .mdb; SQLite): shooters, their series on two days,
+-- and the hits of each target in hundredths of a millimetre from the centre.
+-- Rebuild: sqlite3 Beispielwettkampf.mdb < Beispielwettkampf.sql
+CREATE TABLE SchuetzenSerien (GrafikScheibenID INTEGER PRIMARY KEY, STARTNUMMER INTEGER, NAME TEXT, WAFFENNUMMER TEXT);
+CREATE TABLE Performance (RESERVE_1 INTEGER PRIMARY KEY, VON_DATUM DATETIME, DISZIPLIN TEXT, WAFFENART TEXT);
+CREATE TABLE Treffer (FK_GrafikScheibenID INTEGER, SCHUSS INTEGER, X REAL, Y REAL, RING REAL);
+INSERT INTO SchuetzenSerien VALUES (101, 7, 'Maier Bernd', 'LP');
+INSERT INTO Performance VALUES (101, '2026-03-14 00:00:00', 'Luftpistole 10 m', 'Pistole');
+INSERT INTO SchuetzenSerien VALUES (102, 7, 'Maier Bernd', 'LP');
+INSERT INTO Performance VALUES (102, '2026-03-15 00:00:00', 'Luftpistole 10 m', 'Pistole');
+INSERT INTO SchuetzenSerien VALUES (103, 12, 'Huber Anna', 'LG');
+INSERT INTO Performance VALUES (103, '2026-03-14 00:00:00', 'Luftgewehr 10 m', 'Gewehr');
+INSERT INTO SchuetzenSerien VALUES (104, 12, 'Huber Anna', 'LG');
+INSERT INTO Performance VALUES (104, '2026-03-14 00:00:00', 'Luftgewehr 10 m', 'Gewehr');
+INSERT INTO SchuetzenSerien VALUES (105, 12, 'Huber Anna', 'LG');
+INSERT INTO Performance VALUES (105, '2026-03-15 00:00:00', 'Luftgewehr 10 m', 'Gewehr');
+INSERT INTO SchuetzenSerien VALUES (106, 15, 'Roth Carla', 'LP');
+INSERT INTO Performance VALUES (106, '2026-03-15 00:00:00', 'Luftpistole 10 m', 'Pistole');
+INSERT INTO Treffer VALUES (101, 1, -512, 1023, 9.5);
+INSERT INTO Treffer VALUES (101, 2, -452, -630, 10.0);
+INSERT INTO Treffer VALUES (101, 3, -1860, -427, 8.6);
+INSERT INTO Treffer VALUES (101, 4, 2224, 848, 8.0);
+INSERT INTO Treffer VALUES (101, 5, 2074, 498, 8.3);
+INSERT INTO Treffer VALUES (102, 1, 790, 371, 9.9);
+INSERT INTO Treffer VALUES (102, 2, -3332, 1711, 6.3);
+INSERT INTO Treffer VALUES (102, 3, 1013, 998, 9.2);
+INSERT INTO Treffer VALUES (102, 4, -3383, -3488, 4.9);
+INSERT INTO Treffer VALUES (102, 5, -1779, -936, 8.4);
+INSERT INTO Treffer VALUES (103, 1, 122, -18, 10.5);
+INSERT INTO Treffer VALUES (103, 2, 208, -257, 9.6);
+INSERT INTO Treffer VALUES (103, 3, 123, 158, 10.1);
+INSERT INTO Treffer VALUES (103, 4, -264, 687, 8.0);
+INSERT INTO Treffer VALUES (103, 5, 223, 479, 8.8);
+INSERT INTO Treffer VALUES (104, 1, -248, -296, 9.4);
+INSERT INTO Treffer VALUES (104, 2, -138, -43, 10.4);
+INSERT INTO Treffer VALUES (104, 3, 253, 99, 9.9);
+INSERT INTO Treffer VALUES (104, 4, -179, -383, 9.3);
+INSERT INTO Treffer VALUES (104, 5, -208, 488, 8.8);
+INSERT INTO Treffer VALUES (105, 1, -323, 98, 9.6);
+INSERT INTO Treffer VALUES (105, 2, 171, -596, 8.5);
+INSERT INTO Treffer VALUES (105, 3, 19, 522, 8.9);
+INSERT INTO Treffer VALUES (105, 4, -806, -129, 7.7);
+INSERT INTO Treffer VALUES (105, 5, -42, -327, 9.6);
+INSERT INTO Treffer VALUES (106, 1, 995, -125, 9.7);
+INSERT INTO Treffer VALUES (106, 2, -2929, 1656, 6.7);
+INSERT INTO Treffer VALUES (106, 3, 1339, 1892, 8.1);
+INSERT INTO Treffer VALUES (106, 4, 2881, 724, 7.2);
+INSERT INTO Treffer VALUES (106, 5, 239, -2598, 7.7);
