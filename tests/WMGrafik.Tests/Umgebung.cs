@@ -22,6 +22,7 @@ namespace WMGrafik.Tests
     internal static class Ui
     {
         private static readonly BlockingCollection<Action> _auftraege = new BlockingCollection<Action>();
+        private static Exception _antwortFehler;
 
         static Ui()
         {
@@ -47,6 +48,8 @@ namespace WMGrafik.Tests
                 });
                 if (!fertig.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI hängt");
             }
+            fehler = _antwortFehler ?? fehler;
+            _antwortFehler = null;
             if (fehler != null) ExceptionDispatchInfo.Capture(fehler).Throw();
         }
 
@@ -63,7 +66,13 @@ namespace WMGrafik.Tests
                 if (dialog == null) return;
                 timer.Stop();
                 timer.Dispose();
-                antwort(dialog);
+                try { antwort(dialog); }
+                catch (Exception fehler)
+                {
+                    // Closes the window so the test goes on and reports this.
+                    _antwortFehler = fehler;
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
             };
             timer.Start();
         }
