@@ -89,6 +89,27 @@ namespace WMGrafik.Tests
         }
 
         [Fact]
+        public void ScheibenSetup_NachDemSchliessenZeigtDieVorschauDieGeaenderteScheibe()
+        {
+            RegistryUtils.Schreiben(Konstanten.WETTKAMPF_LAST_WETTKAMPF, Wettkampf);
+            Ui.Run(() =>
+            {
+                frmExportSchussbild form = new frmExportSchussbild();
+                form.Show();
+                form.Zoom = 100;
+                Selektiere(form, 103);
+                Assert.Equal(Color.LightGray.ToArgb(), ((Bitmap)form.Picture.Image).GetPixel(2, 2).ToArgb());
+                Ui.Antworte(dialog =>
+                {
+                    Ui.Control<Label>(dialog, "lblScheibenBackColor").BackColor = Color.Red;
+                    Ui.Klick(dialog, "cmdOK");
+                });
+                Ui.Klick(form, "cmdScheibenSetup");
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)form.Picture.Image).GetPixel(2, 2).ToArgb());
+            });
+        }
+
+        [Fact]
         public void AnzeigeAlsStandardUndLetzterWettkampf_KommenBeimNaechstenStartWieder()
         {
             Ui.Run(() =>
