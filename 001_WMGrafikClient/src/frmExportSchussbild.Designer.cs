@@ -225,15 +225,15 @@ namespace WMGrafikClient
             // lblDarstellung
             // 
             lblDarstellung.AutoSize = true;
-            lblDarstellung.Location = new System.Drawing.Point(10, 25);
+            lblDarstellung.Location = new System.Drawing.Point(8, 25);
             lblDarstellung.Text = "Darstellung";
             lblDarstellung.Name = "lblDarstellung";
             // 
             // cmbDarstellung
             // 
             cmbDarstellung.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbDarstellung.Location = new System.Drawing.Point(90, 22);
-            cmbDarstellung.Size = new System.Drawing.Size(95, 24);
+            cmbDarstellung.Location = new System.Drawing.Point(78, 22);
+            cmbDarstellung.Size = new System.Drawing.Size(110, 24);
             cmbDarstellung.TabIndex = 13;
             cmbDarstellung.Name = "cmbDarstellung";
             cmbDarstellung.SelectedIndexChanged += Anzeige_Changed;
@@ -241,15 +241,15 @@ namespace WMGrafikClient
             // lblHaltepunkt
             // 
             lblHaltepunkt.AutoSize = true;
-            lblHaltepunkt.Location = new System.Drawing.Point(195, 25);
+            lblHaltepunkt.Location = new System.Drawing.Point(193, 25);
             lblHaltepunkt.Text = "Haltepunkt";
             lblHaltepunkt.Name = "lblHaltepunkt";
             // 
             // cmbHaltepunkt
             // 
             cmbHaltepunkt.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbHaltepunkt.Location = new System.Drawing.Point(275, 22);
-            cmbHaltepunkt.Size = new System.Drawing.Size(95, 24);
+            cmbHaltepunkt.Location = new System.Drawing.Point(263, 22);
+            cmbHaltepunkt.Size = new System.Drawing.Size(110, 24);
             cmbHaltepunkt.TabIndex = 15;
             cmbHaltepunkt.Name = "cmbHaltepunkt";
             cmbHaltepunkt.SelectedIndexChanged += Anzeige_Changed;
@@ -257,15 +257,15 @@ namespace WMGrafikClient
             // lblRinge
             // 
             lblRinge.AutoSize = true;
-            lblRinge.Location = new System.Drawing.Point(380, 25);
+            lblRinge.Location = new System.Drawing.Point(378, 25);
             lblRinge.Text = "Schüsse";
             lblRinge.Name = "lblRinge";
             // 
             // cmbRinge
             // 
             cmbRinge.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbRinge.Location = new System.Drawing.Point(460, 22);
-            cmbRinge.Size = new System.Drawing.Size(95, 24);
+            cmbRinge.Location = new System.Drawing.Point(448, 22);
+            cmbRinge.Size = new System.Drawing.Size(110, 24);
             cmbRinge.TabIndex = 17;
             cmbRinge.Name = "cmbRinge";
             cmbRinge.SelectedIndexChanged += Anzeige_Changed;
@@ -273,15 +273,15 @@ namespace WMGrafikClient
             // lblFarben
             // 
             lblFarben.AutoSize = true;
-            lblFarben.Location = new System.Drawing.Point(10, 57);
+            lblFarben.Location = new System.Drawing.Point(8, 57);
             lblFarben.Text = "Farben";
             lblFarben.Name = "lblFarben";
             // 
             // cmbFarben
             // 
             cmbFarben.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbFarben.Location = new System.Drawing.Point(90, 54);
-            cmbFarben.Size = new System.Drawing.Size(95, 24);
+            cmbFarben.Location = new System.Drawing.Point(78, 54);
+            cmbFarben.Size = new System.Drawing.Size(110, 24);
             cmbFarben.TabIndex = 19;
             cmbFarben.Name = "cmbFarben";
             cmbFarben.SelectedIndexChanged += Anzeige_Changed;
@@ -289,15 +289,15 @@ namespace WMGrafikClient
             // lblZoom
             // 
             lblZoom.AutoSize = true;
-            lblZoom.Location = new System.Drawing.Point(195, 57);
+            lblZoom.Location = new System.Drawing.Point(193, 57);
             lblZoom.Text = "Zoom";
             lblZoom.Name = "lblZoom";
             // 
             // cmbZoom
             // 
             cmbZoom.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbZoom.Location = new System.Drawing.Point(275, 54);
-            cmbZoom.Size = new System.Drawing.Size(95, 24);
+            cmbZoom.Location = new System.Drawing.Point(263, 54);
+            cmbZoom.Size = new System.Drawing.Size(110, 24);
             cmbZoom.TabIndex = 21;
             cmbZoom.Name = "cmbZoom";
             cmbZoom.SelectedIndexChanged += Anzeige_Changed;
@@ -305,15 +305,15 @@ namespace WMGrafikClient
             // lblTransparenz
             // 
             lblTransparenz.AutoSize = true;
-            lblTransparenz.Location = new System.Drawing.Point(380, 57);
+            lblTransparenz.Location = new System.Drawing.Point(378, 57);
             lblTransparenz.Text = "Transparenz";
             lblTransparenz.Name = "lblTransparenz";
             // 
             // cmbTransparenz
             // 
             cmbTransparenz.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbTransparenz.Location = new System.Drawing.Point(460, 54);
-            cmbTransparenz.Size = new System.Drawing.Size(95, 24);
+            cmbTransparenz.Location = new System.Drawing.Point(448, 54);
+            cmbTransparenz.Size = new System.Drawing.Size(110, 24);
             cmbTransparenz.TabIndex = 23;
             cmbTransparenz.Name = "cmbTransparenz";
             cmbTransparenz.SelectedIndexChanged += Anzeige_Changed;

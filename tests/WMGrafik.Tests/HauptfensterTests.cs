@@ -49,6 +49,23 @@ namespace WMGrafik.Tests
         }
 
         [Fact]
+        public void Pfade_WerdenNurEinmalGeschrieben_VorlageNurBeimErstenZugriffKopiert()
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Windows\WMGrafikGenerator"))
+                key.DeleteValue("DatenbankPfad");
+            InitEinstellungen.InitPfade();
+            Assert.Equal(@"\References" + InitEinstellungen.ProgrammName + @"\Datenbank", RegistryUtils.Lesen("DatenbankPfad"));
+            Assert.Equal(Path.Combine(Ordner, "Setup"), RegistryUtils.Lesen("SetupDatenbankPfad"));
+
+            Assert.False(File.Exists(SetupDatei));
+            Assert.Equal(Path.Combine(Ordner, "Setup") + @"\WMScheibeSetup.sqlite", InitEinstellungen.sSQLiteScheibenSetupDatei);
+            Assert.True(File.Exists(SetupDatei));
+            File.WriteAllText(SetupDatei, "geändert");
+            Assert.NotNull(InitEinstellungen.sSQLiteScheibenSetupDatei);
+            Assert.Equal("geändert", File.ReadAllText(SetupDatei));
+        }
+
+        [Fact]
         public void WettkampfWaehlen_ListetSeineSerien()
         {
             Ui.Run(() =>
