@@ -232,8 +232,8 @@ namespace WMGrafikClient
             // cmbDarstellung
             // 
             cmbDarstellung.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbDarstellung.Location = new System.Drawing.Point(78, 22);
-            cmbDarstellung.Size = new System.Drawing.Size(110, 24);
+            cmbDarstellung.Location = new System.Drawing.Point(82, 22);
+            cmbDarstellung.Size = new System.Drawing.Size(106, 24);
             cmbDarstellung.TabIndex = 13;
             cmbDarstellung.Name = "cmbDarstellung";
             cmbDarstellung.SelectedIndexChanged += Anzeige_Changed;
@@ -248,8 +248,8 @@ namespace WMGrafikClient
             // cmbHaltepunkt
             // 
             cmbHaltepunkt.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbHaltepunkt.Location = new System.Drawing.Point(263, 22);
-            cmbHaltepunkt.Size = new System.Drawing.Size(110, 24);
+            cmbHaltepunkt.Location = new System.Drawing.Point(267, 22);
+            cmbHaltepunkt.Size = new System.Drawing.Size(106, 24);
             cmbHaltepunkt.TabIndex = 15;
             cmbHaltepunkt.Name = "cmbHaltepunkt";
             cmbHaltepunkt.SelectedIndexChanged += Anzeige_Changed;
@@ -264,8 +264,8 @@ namespace WMGrafikClient
             // cmbRinge
             // 
             cmbRinge.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbRinge.Location = new System.Drawing.Point(448, 22);
-            cmbRinge.Size = new System.Drawing.Size(110, 24);
+            cmbRinge.Location = new System.Drawing.Point(452, 22);
+            cmbRinge.Size = new System.Drawing.Size(106, 24);
             cmbRinge.TabIndex = 17;
             cmbRinge.Name = "cmbRinge";
             cmbRinge.SelectedIndexChanged += Anzeige_Changed;
@@ -280,8 +280,8 @@ namespace WMGrafikClient
             // cmbFarben
             // 
             cmbFarben.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbFarben.Location = new System.Drawing.Point(78, 54);
-            cmbFarben.Size = new System.Drawing.Size(110, 24);
+            cmbFarben.Location = new System.Drawing.Point(82, 54);
+            cmbFarben.Size = new System.Drawing.Size(106, 24);
             cmbFarben.TabIndex = 19;
             cmbFarben.Name = "cmbFarben";
             cmbFarben.SelectedIndexChanged += Anzeige_Changed;
@@ -296,8 +296,8 @@ namespace WMGrafikClient
             // cmbZoom
             // 
             cmbZoom.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbZoom.Location = new System.Drawing.Point(263, 54);
-            cmbZoom.Size = new System.Drawing.Size(110, 24);
+            cmbZoom.Location = new System.Drawing.Point(267, 54);
+            cmbZoom.Size = new System.Drawing.Size(106, 24);
             cmbZoom.TabIndex = 21;
             cmbZoom.Name = "cmbZoom";
             cmbZoom.SelectedIndexChanged += Anzeige_Changed;
@@ -312,8 +312,8 @@ namespace WMGrafikClient
             // cmbTransparenz
             // 
             cmbTransparenz.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbTransparenz.Location = new System.Drawing.Point(448, 54);
-            cmbTransparenz.Size = new System.Drawing.Size(110, 24);
+            cmbTransparenz.Location = new System.Drawing.Point(452, 54);
+            cmbTransparenz.Size = new System.Drawing.Size(106, 24);
             cmbTransparenz.TabIndex = 23;
             cmbTransparenz.Name = "cmbTransparenz";
             cmbTransparenz.SelectedIndexChanged += Anzeige_Changed;
