@@ -678,8 +678,8 @@ namespace WMGrafikBL
                             zielpunktPen.Dispose();
                             break;
                         case ANZEIGE_RINGE.VOLL:
-                        // SCHUSS and RINGE share a path. SCHUSS fills the disc and outlines it,
-                        // while RINGE draws only the outline, so in RINGE mode the pen carries the
+                        // VOLL and RING share a path. VOLL fills the disc and outlines it,
+                        // while RING draws only the outline, so in RING mode the pen carries the
                         // ring colour, taken from the fill colours.
                         case ANZEIGE_RINGE.RING:
                             Color PenFarbe = ColorFontUtils.ColorFromString(Transparenz, ScheibeDaten.EinschussBorderColor);
@@ -724,7 +724,7 @@ namespace WMGrafikBL
                             }
                             if (einSchuss.BesterSchuss)
                             {
-                                // The fill always takes the highlight colour, but only RINGE mode,
+                                // The fill always takes the highlight colour, but only RING mode,
                                 // which shows only the outline, also gets a thicker highlight pen.
                                 einschussBrush.Color = ColorFontUtils.ColorFromString(optik.BesterSchussColor);
                                 if(AnzeigeRinge == ANZEIGE_RINGE.RING)
