@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using SolnoLor;
 
@@ -15,8 +16,9 @@ namespace WMGrafikClient
         /// </summary>
         internal static void _SetSelectedItemKey(this ComboBox cmb, object key)
         {
-            DictionaryEntry eintrag = cmb._GetDataSourceDictionaryEntryList().Find(i => i.Key.ToString() == Convert.ToString(key));
-            cmb._SetSelectedItemDictionary(eintrag.Value == null ? cmb._GetDataSourceDictionaryEntryList()[0] : eintrag);
+            List<DictionaryEntry> liste = cmb._GetDataSourceDictionaryEntryList();
+            DictionaryEntry eintrag = liste.Find(i => i.Key.ToString() == Convert.ToString(key));
+            cmb._SetSelectedItemDictionary(eintrag.Value == null ? liste[0] : eintrag);
         }
 
         internal static int _GetSelectedItemKey(this ComboBox cmb)
