@@ -132,9 +132,7 @@ namespace WMGrafikClient
         {
             get
             {
-                return dgvSerien.Rows.Cast<DataGridViewRow>()
-                    .Where(r => Convert.ToBoolean(r.Cells[colExport.Index].Value))
-                    .Select(r => ((DataRowView)r.DataBoundItem).Row).ToList();
+                return Zeilen(r => Convert.ToBoolean(r.Cells[colExport.Index].Value));
             }
         }
 
@@ -145,10 +143,14 @@ namespace WMGrafikClient
         {
             get
             {
-                List<DataRow> rows = dgvSerien.Rows.Cast<DataGridViewRow>().Where(r => r.Selected)
-                    .Select(r => ((DataRowView)r.DataBoundItem).Row).ToList();
+                List<DataRow> rows = Zeilen(r => r.Selected);
                 return rows.Count == 0 ? null : rows;
             }
+        }
+
+        private List<DataRow> Zeilen(Func<DataGridViewRow, bool> auswahl)
+        {
+            return dgvSerien.Rows.Cast<DataGridViewRow>().Where(auswahl).Select(r => ((DataRowView)r.DataBoundItem).Row).ToList();
         }
 
         public PictureBox Picture
