@@ -1544,6 +1544,7 @@ namespace WMGrafikClient
             // cmdOK
             // 
             cmdOK.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            cmdOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             cmdOK.Location = new System.Drawing.Point(644, 568);
             cmdOK.Size = new System.Drawing.Size(120, 30);
             cmdOK.Text = "OK";

@@ -677,8 +677,8 @@ namespace WMGrafikClient
         //...........................................................................
         private void cmdOK_Click(object sender, EventArgs e)
         {
-            // Same order as Uebernehmen: save first, then repaint, then close; Dispose here closes
-            // the form without setting a DialogResult.
+            // Same order as Uebernehmen: save first, then repaint, then close; the button's
+            // DialogResult OK ends ShowDialog, so the main window takes input again.
             _presenter.Speichern();
             picScheibe.Invalidate();
             Dispose();

@@ -508,9 +508,9 @@ namespace SolnoLor
 			ColumnsCollection cols = grid.DisplayLayout.Bands[0].Columns;
 			if (cols.Exists(columnname))
 			{
-				// The decimal count is inserted after the decimal point of the format string as it
-				// stands. The grouping part renders thousands separators from the current culture.
-				cols[columnname].Format = $"###,###,###,##0.{dezimalstellen}";
+				// One 0 after the decimal point for each decimal place. The grouping part renders
+				// thousands separators from the current culture.
+				cols[columnname].Format = "###,###,###,##0." + new string('0', dezimalstellen);
 				if (right)
 				{
 					cols[columnname].Header.Appearance.TextHAlign = HAlign.Right;

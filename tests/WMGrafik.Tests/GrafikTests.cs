@@ -156,9 +156,10 @@ namespace WMGrafik.Tests
             Assert.Null(gelesen.ScheibenGesDurch);
             Assert.Equal(new DateTime(2026, 3, 14, 9, 30, 0), gelesen.AenderungZeitpunkt);
 
-            gelesen.ScheibenGesDurch = 64.5;
+            // 154.4 has no exact float: it must come back as the double that was stored.
+            gelesen.ScheibenGesDurch = 154.4;
             db.Speichern(gelesen);
-            Assert.Equal(64.5, db.GebenErstenEintrag<Scheiben>(i => i.ID == neu.ID).ScheibenGesDurch);
+            Assert.Equal(154.4, db.GebenErstenEintrag<Scheiben>(i => i.ID == neu.ID).ScheibenGesDurch);
             Assert.Equal(3, db.GebenAlleDaten<Scheiben>().Count);
 
             db.Loeschen(gelesen);

@@ -123,6 +123,12 @@ namespace WMGrafik.Tests
                 });
                 Ui.Klick(form, "cmdScheibenSetup");
                 Assert.Equal(Color.Red.ToArgb(), ((Bitmap)form.Picture.Image).GetPixel(2, 2).ToArgb());
+                // After OK the main window takes input again and opens the dialog a second time.
+                Assert.True(form.Enabled);
+                bool zweitesMal = false;
+                Ui.Antworte(dialog => { zweitesMal = true; Ui.Klick(dialog, "cmdCancel"); });
+                Ui.Klick(form, "cmdScheibenSetup");
+                Assert.True(zweitesMal);
             });
         }
 

@@ -91,6 +91,8 @@ namespace WMGrafik.Tests
             Assert.Equal("dd.MM.yyyy", Spalte("Datum").Format);
             UltraGridUtils.SetzeColumnDecimalFormat(_grid, new[] { "Ringe" });
             Assert.Equal("###,##0", Spalte("Ringe").Format);
+            _grid._SetzeColumnDecimalFormat("Ringe", 2);
+            Assert.Equal("1,234.50", 1234.5.ToString(Spalte("Ringe").Format, System.Globalization.CultureInfo.InvariantCulture));
             _grid._SetzeColumnCheckBoxStyle("Aktiv");
             Assert.Equal(ColumnStyle.CheckBox, Spalte("Aktiv").Style);
 

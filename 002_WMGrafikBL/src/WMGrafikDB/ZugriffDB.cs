@@ -38,7 +38,9 @@ namespace WMGrafikDB
                         PropertyInfo p = typeof(T).GetProperty(reader.GetName(i));
                         if (p == null || reader.IsDBNull(i)) continue;
                         Type typ = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                        p.SetValue(eintrag, Convert.ChangeType(reader.GetValue(i), typ, CultureInfo.InvariantCulture), null);
+                        // A REAL column comes back as float; read it as double so the value stays exact.
+                        object wert = typ == typeof(double) ? reader.GetDouble(i) : reader.GetValue(i);
+                        p.SetValue(eintrag, Convert.ChangeType(wert, typ, CultureInfo.InvariantCulture), null);
                     }
                     liste.Add(eintrag);
                 }
