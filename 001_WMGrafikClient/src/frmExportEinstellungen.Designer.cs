@@ -31,7 +31,7 @@ namespace WMGrafikClient
             {
                 int intBreite;
                 if (StringUtils.IsNumeric(txtPixelBreite.Text))
-                    intBreite = Convert.ToInt16(txtPixelBreite.Text);
+                    intBreite = Convert.ToInt32(txtPixelBreite.Text);
                 else intBreite = 500;
                 return intBreite;
             }
@@ -50,7 +50,7 @@ namespace WMGrafikClient
             {
                 int intHoehe;
                 if (StringUtils.IsNumeric(txtPixelHoehe.Text))
-                    intHoehe = Convert.ToInt16(txtPixelHoehe.Text);
+                    intHoehe = Convert.ToInt32(txtPixelHoehe.Text);
                 else intHoehe = 500;
                 return intHoehe;
             }
@@ -113,7 +113,7 @@ namespace WMGrafikClient
             {
                 int intWert;
                 if (StringUtils.IsNumeric(this.txtMiniBildZoom.Text))
-                    intWert = Convert.ToInt16(this.txtMiniBildZoom.Text);
+                    intWert = Convert.ToInt32(this.txtMiniBildZoom.Text);
                 else intWert = 20;
                 return intWert;
             }

@@ -21,8 +21,7 @@ namespace WMGrafikClient
         private System.Windows.Forms.RadioButton radioButton1;
         private System.Windows.Forms.Label label4;
         /// <summary>
-        /// In both size boxes, non-numeric text reads as 500, and numeric text above 32767 throws
-        /// in Convert.ToInt16.
+        /// In both size boxes, non-numeric text reads as 500.
         /// </summary>
         private System.Windows.Forms.TextBox txtPixelHoehe;
         private System.Windows.Forms.TextBox txtPixelBreite;

@@ -79,6 +79,7 @@ namespace WMGrafikClient
       {
         _view.ExportPfad = fbd.SelectedPath;
       }
+      fbd.Dispose();
     }
   }
 }

@@ -426,8 +426,8 @@ namespace WMGrafikClient
             sZielDatei = sZielDatei + sStartnummer + sAnzahl + sSchuetzen + sWaffen + lfdBild;
 
             // This removes the last character, i.e. the trailing separator, e.g. with "_" the name
-            // "12_LG_" becomes "12_LG". With an empty separator nothing is removed.
-            if (sSeparator != string.Empty)
+            // "12_LG_" becomes "12_LG". With an empty separator or an empty name nothing is removed.
+            if (sSeparator != string.Empty && sZielDatei != string.Empty)
                 sZielDatei = sZielDatei.Substring(0, sZielDatei.Length - 1);
 
             sZielDatei = sZielDatei.Replace(SolnoLor.Konstanten.SYMBOL_UNERLAUBT_IN_DATEINAME, "");
@@ -519,6 +519,7 @@ namespace WMGrafikClient
                 _scheibe.ZeichnenSchuss(treffer, schussOptik);
 
                 _view.Picture.Image = _bitmap;
+                _graphics.Dispose();
             }
         }
 
@@ -564,10 +565,10 @@ namespace WMGrafikClient
         private void LoadDefaultAnzeige()
         {
             // Missing or invalid entries become 0 or false, so a first start uses the first choice
-            // of each list.
+            // of each list; only the zoom starts at 100.
             _view.GewaehlteScheibenDarstellung = StringUtils.NumericInteger(RegistryUtils.Lesen(SolnoLor.Konstanten.ANZEIGE_DARSTELLUNG_SCHEIBE)).GetValueOrDefault();
             _view.GewaehlteHaltePunktDarstellung = StringUtils.NumericInteger(RegistryUtils.Lesen(SolnoLor.Konstanten.ANZEIGE_DARSTELLUNG_HALTEPUNKT)).GetValueOrDefault();
-            _view.Zoom = StringUtils.NumericInteger(RegistryUtils.Lesen(SolnoLor.Konstanten.ANZEIGE_DARSTELLUNG_ZOOM)).GetValueOrDefault();
+            _view.Zoom = StringUtils.NumericInteger(RegistryUtils.Lesen(SolnoLor.Konstanten.ANZEIGE_DARSTELLUNG_ZOOM)).GetValueOrDefault(100);
             _view.GewaehlteRingDarstellung = StringUtils.NumericInteger(RegistryUtils.Lesen(SolnoLor.Konstanten.ANZEIGE_DARSTELLUNG_RINGE)).GetValueOrDefault();
             _view.GewaehlteRingFarbenDarstellung = StringUtils.NumericInteger(RegistryUtils.Lesen(SolnoLor.Konstanten.ANZEIGE_FARBEN_RINGE)).GetValueOrDefault();
             _view.TransparenzRinge = StringUtils.NumericInteger(RegistryUtils.Lesen(SolnoLor.Konstanten.ANZEIGE_FARBEN_TRANSPARENT)).GetValueOrDefault();
@@ -618,8 +619,10 @@ namespace WMGrafikClient
 
         internal void CopySchussbildClipBoard()
         {
-            // Copies whatever image the preview holds, i.e. the last drawn target.
-            Clipboard.SetImage(_view.Picture.Image);
+            // Copies whatever image the preview holds, i.e. the last drawn target; before the
+            // first drawing there is none and nothing is copied.
+            if (_view.Picture.Image != null)
+                Clipboard.SetImage(_view.Picture.Image);
         }
     }
 }

@@ -240,6 +240,7 @@ namespace WMGrafikClient
             c = fDialog.Color;
             geaendert = true;
         }
+        fDialog.Dispose();
 
         return new Tuple<bool, Font, Color>(geaendert, f, c);
         }
@@ -457,8 +458,7 @@ namespace WMGrafikClient
             gs.ScheibeGraphics = g;
             gs.ScheibeDaten = _aktScheibe;
             gs.ScheibeOptik = so;
-            // Convert.ToInt16 throws an OverflowException for IDs above 32767.
-            gs.ScheibeID = Convert.ToInt16(_view.AktScheibe.ID);
+            gs.ScheibeID = Convert.ToInt32(_view.AktScheibe.ID);
             gs.ScheibeRectangle = picScheibe.ClientRectangle;
 
             // The picture box background follows the colour string from the view, not the stored

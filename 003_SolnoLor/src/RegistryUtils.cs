@@ -18,6 +18,7 @@ namespace SolnoLor
             // CreateSubKey makes sure the key exists before the first Lesen or Schreiben. Those
             // methods only open it, and OpenSubKey returns null for a missing key.
             key = Registry.CurrentUser.CreateSubKey("Software\\Windows\\WMGrafikGenerator");
+            key.Close();
         }
 
         /// <summary>

@@ -25,8 +25,7 @@ namespace SolnoLor
         /// </summary>
         public SchussOptik()
         {
-            // Only the default constructor runs the automatic adjustment. The bool constructor
-            // stores the flag without calling it.
+            // Both constructors run the automatic adjustment when the flag is set.
             bestenSchussHervorheben = false;
             autoUpdate = true;
 
@@ -45,6 +44,9 @@ namespace SolnoLor
         {
             bestenSchussHervorheben = false;
             autoUpdate = AutoUpdate;
+
+            if (autoUpdate)
+                UpdateAnzeigeVisibleNotVisible();
         }
 
         /// <summary>

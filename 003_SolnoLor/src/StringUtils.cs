@@ -160,10 +160,10 @@ namespace SolnoLor
         public static string ProzentToString(double pEingabe)
         {
             // The input is in percent units (12.5 means 12.5 %). It is divided by 100 because the
-            // "%" format multiplies by 100 again.
+            // "P2" format multiplies by 100 again.
             pEingabe /= 100;
 
-            string p_rueckgabe = pEingabe.ToString("% n2");
+            string p_rueckgabe = pEingabe.ToString("P2");
 
             return p_rueckgabe;
         }
@@ -563,7 +563,7 @@ namespace SolnoLor
         public static int? NumericInteger(this string ss)
         {
             if (ss == string.Empty) return null;
-            else if (ss.IsNumeric()) return Convert.ToInt16(ss);
+            else if (ss.IsNumeric()) return Convert.ToInt32(ss);
             else return 0;
         }
 
@@ -632,10 +632,8 @@ namespace SolnoLor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static long? NumericLong(this string ss)
         {
-            // The return type is long?, but the conversion is Convert.ToInt32, so a value above
-            // the int range throws instead of being returned.
             if (ss == string.Empty) return null;
-            else if (ss.IsNumeric()) return Convert.ToInt32(ss);
+            else if (ss.IsNumeric()) return Convert.ToInt64(ss);
             else return 0;
         }
 
@@ -649,7 +647,7 @@ namespace SolnoLor
 		{
 			// Conversion uses the current culture on the unaltered string, so input that passed
 			// IsNumeric can still throw here.
-			int test=Convert.ToInt32(ss);
+			long test=Convert.ToInt64(ss);
 			if (test >0)
 			{
 				return test;
@@ -665,9 +663,7 @@ namespace SolnoLor
             if (ss == string.Empty) return null;
             else 	if (ss.IsNumeric()) 
 		{
-			// Convert.ToInt16 limits keys to 32767; anything larger throws even though the result
-			// type is int?.
-			int test=Convert.ToInt16(ss);
+			int test=Convert.ToInt32(ss);
 			if (test >0)
 			{
 				return test;
@@ -689,13 +685,13 @@ namespace SolnoLor
             // -1 is mapped to 0 (new record), and non-numeric text is also 0, so a caller cannot
             // tell the two cases apart. Any other negative value passes through unchanged.
             if (ss.IsNumeric())
-                if (Convert.ToInt32(ss) == -1)
+                if (Convert.ToInt64(ss) == -1)
                 {
                     return 0;
                 }
                 else
                 {
-                    return Convert.ToInt32(ss);
+                    return Convert.ToInt64(ss);
                 }
             else return 0;
         }
@@ -710,13 +706,13 @@ namespace SolnoLor
         public static int NumericIntegerID(this string ss)
         {
             if (ss.IsNumeric())
-                if (Convert.ToInt16(ss) == -1)
+                if (Convert.ToInt32(ss) == -1)
                 {
                     return 0;
                 }
                 else
                 {
-                    return Convert.ToInt16(ss);
+                    return Convert.ToInt32(ss);
                 }
             else return 0;
         }
@@ -727,13 +723,13 @@ namespace SolnoLor
             // -1 gives null but non-numeric text gives 0, which is the reverse of the mapping in
             // NumericIntegerID.
             if (ss.IsNumeric())
-                if (Convert.ToInt16(ss) == -1)
+                if (Convert.ToInt32(ss) == -1)
                 {
                     return null;
                 }
                 else
                 {
-                    return Convert.ToInt16(ss);
+                    return Convert.ToInt32(ss);
                 }
             else return 0;
         }

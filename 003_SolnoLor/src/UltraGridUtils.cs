@@ -25,7 +25,7 @@ namespace SolnoLor
 			{
 				// The second argument includes all rows, not just the visible ones, so widths fit
 				// the widest value anywhere in the band.
-				col.PerformAutoResize(PerformAutoSizeType.None, true);
+				col.PerformAutoResize(PerformAutoSizeType.AllRowsInBand, true);
 			}
 			// Extra width is added in a second pass, after all auto-resizing is done, so the
 			// resize does not overwrite it.
@@ -89,9 +89,10 @@ namespace SolnoLor
 		public static void _ExportGridExcel(this UltraGrid grid)
 		{
 			string sTempFile = System.IO.Path.GetTempFileName();
-			// GetTempFileName creates an empty ".tmp" file and returns its path. The last three
-			// characters are swapped for "xls", so "...\tmpA1B2.tmp" becomes "...\tmpA1B2.xls".
-			// The export goes to that new name, and the ".tmp" file stays in the temp folder.
+			// GetTempFileName creates an empty ".tmp" file and returns its path. It is deleted and
+			// the last three characters are swapped for "xls", so "...\tmpA1B2.tmp" becomes
+			// "...\tmpA1B2.xls". The export goes to that new name.
+			File.Delete(sTempFile);
 			sTempFile = sTempFile.Substring(0, sTempFile.Length - 3) + "xls";
 
 			grid._ExportGridExcel(sTempFile);
@@ -162,10 +163,10 @@ namespace SolnoLor
 				TypeConverter convFont = TypeDescriptor.GetConverter(typeof(System.Drawing.Font));
 				System.IO.StreamReader trFont = new System.IO.StreamReader(sahGridFont);
 				string memystr = trFont.ReadToEnd();
+				trFont.Close();
 				// The file holds the TypeConverter string form written by _SaveGridFont. Other
 				// content makes ConvertFromString throw.
 				System.Drawing.Font font = (System.Drawing.Font)convFont.ConvertFromString(memystr);
-				trFont.Close();
 				if (font != null)
 				{
 					grid.Font = font;
@@ -233,8 +234,9 @@ namespace SolnoLor
 				}
 				// Commits the edited row to the bound data source.
 				gridrow2.Update();
+				return true;
 			}
-			// Returns false whether or not a row was updated.
+			// Returns false when there is no active row.
 			return false;
 		}
 
@@ -637,9 +639,8 @@ namespace SolnoLor
 					if (grid.DisplayLayout.Bands[0].Summaries[i].SummaryType == SummaryType.Minimum)
 					{
 						grid.DisplayLayout.Bands[0].Summaries[i].DisplayFormat = @"###,###,##0.00";
-						// Here spalte is null, so the integer check is always false and min, max
-						// and sum always show two decimals.
-						if (SpaltenTypGanzZahl(spalte))
+						// Here spalte is null, so each summary's own source column decides.
+						if (SpaltenTypGanzZahl(grid.DisplayLayout.Bands[0].Summaries[i].SourceColumn))
 						{
 							grid.DisplayLayout.Bands[0].Summaries[i].DisplayFormat = @"###,###,##0";
 						}
@@ -647,7 +648,7 @@ namespace SolnoLor
 					if (grid.DisplayLayout.Bands[0].Summaries[i].SummaryType == SummaryType.Maximum)
 					{
 						grid.DisplayLayout.Bands[0].Summaries[i].DisplayFormat = @"###,###,##0.00";
-						if (SpaltenTypGanzZahl(spalte))
+						if (SpaltenTypGanzZahl(grid.DisplayLayout.Bands[0].Summaries[i].SourceColumn))
 						{
 							grid.DisplayLayout.Bands[0].Summaries[i].DisplayFormat = @"###,###,##0";
 						}
@@ -655,7 +656,7 @@ namespace SolnoLor
 					if (grid.DisplayLayout.Bands[0].Summaries[i].SummaryType == SummaryType.Sum)
 					{
 						grid.DisplayLayout.Bands[0].Summaries[i].DisplayFormat = @"###,###,##0.00";
-						if (SpaltenTypGanzZahl(spalte))
+						if (SpaltenTypGanzZahl(grid.DisplayLayout.Bands[0].Summaries[i].SourceColumn))
 						{
 							grid.DisplayLayout.Bands[0].Summaries[i].DisplayFormat = @"###,###,##0";
 						}
@@ -783,8 +784,8 @@ namespace SolnoLor
 				TypeConverter convFont = TypeDescriptor.GetConverter(typeof(System.Drawing.Font));
 				System.IO.StreamReader trFont = new System.IO.StreamReader(sahGridFont);
 				string memystr = trFont.ReadToEnd();
-				System.Drawing.Font font = (System.Drawing.Font)convFont.ConvertFromString(memystr);
 				trFont.Close();
+				System.Drawing.Font font = (System.Drawing.Font)convFont.ConvertFromString(memystr);
 				if (font != null)
 				{
 					grid.Font = font;

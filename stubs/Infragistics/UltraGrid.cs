@@ -277,12 +277,14 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance CellAppearance { get; private set; }
 
         /// <summary>
-        /// Fits the width to the caption and the widest cell text, in the grid's font.
+        /// Fits the width to the caption and, unless the type is None, the widest cell text, in the
+        /// grid's font.
         /// </summary>
         public void PerformAutoResize(PerformAutoSizeType type, bool allRows)
         {
             UltraGrid grid = _band.Grid;
-            IEnumerable<string> texte = grid.Rows.Select(r => Convert.ToString(r.Cells[Key].Value)).Concat(new[] { Header.Caption });
+            IEnumerable<UltraGridRow> zeilen = type == PerformAutoSizeType.None ? new UltraGridRow[0] : grid.Rows.AsEnumerable();
+            IEnumerable<string> texte = zeilen.Select(r => Convert.ToString(r.Cells[Key].Value)).Concat(new[] { Header.Caption });
             Width = texte.Max(t => TextRenderer.MeasureText(t, grid.Font).Width) + 6;
         }
     }

@@ -42,15 +42,17 @@ namespace WMGrafik.Tests
             return optik;
         }
 
-        private static Bitmap Zeichne(ANZEIGE_DARSTELLUNG ansicht, IList<Treffer> treffer, SchussOptik optik)
+        private static Bitmap Zeichne(ANZEIGE_DARSTELLUNG ansicht, IList<Treffer> treffer, SchussOptik optik, long winkel = 0)
         {
             Bitmap bild = new Bitmap(200, 200);
+            Scheiben daten = new ZugriffDB(Vorlage).GebenErstenEintrag<Scheiben>(i => i.ScheibenKZ == "LG");
+            daten.ScheibenAnzeigeWinkel = winkel;
             using (Graphics g = Graphics.FromImage(bild))
             {
                 GrafikScheibe scheibe = new GrafikScheibe
                 {
                     ScheibeGraphics = g,
-                    ScheibeDaten = new ZugriffDB(Vorlage).GebenErstenEintrag<Scheiben>(i => i.ScheibenKZ == "LG"),
+                    ScheibeDaten = daten,
                     ScheibeOptik = new ScheibeOptik { Anzeige23D = ansicht },
                     ScheibeRectangle = new Rectangle(0, 0, 200, 200)
                 };
@@ -83,6 +85,12 @@ namespace WMGrafik.Tests
             Assert.Equal(Color.WhiteSmoke.ToArgb(), Farbe(bild, 143, 57));
             Assert.Equal(Color.Black.ToArgb(), Farbe(bild, 80, 80));
             Assert.Equal(Color.DimGray.ToArgb(), Farbe(bild, 122, 122));
+
+            // With the numbers turned by 45 degrees the hole and its shadow stay where the hit is.
+            bild = Zeichne(ANZEIGE_DARSTELLUNG.DARSTELLUNG_3D, new[] { Schuss(707, 707) }, OhneHaltepunkt(), 45);
+            Assert.Equal(Color.DimGray.ToArgb(), Farbe(bild, 2, 2));
+            Assert.Equal(Color.DimGray.ToArgb(), Farbe(bild, 122, 122));
+            Assert.Equal(Color.Black.ToArgb(), Farbe(bild, 129, 100));
         }
 
         [Fact]
@@ -97,21 +105,24 @@ namespace WMGrafik.Tests
         }
 
         [Fact]
-        public void BesterSchuss_KleinsteBetragssummeWirdHervorgehoben()
+        public void BesterSchuss_KleinsterAbstandZurMitteWirdHervorgehoben()
         {
-            Treffer a = Schuss(300, 400), b = Schuss(500, 0), c = Schuss(-200, -200);
+            // c on the diagonal is 4.24 units from the centre, b on the axis 5.
+            Treffer a = Schuss(300, 400), b = Schuss(500, 0), c = Schuss(-300, -300);
             SchussOptik optik = OhneHaltepunkt();
             optik.BestenSchussHervorheben = true;
             optik.BesterSchussColor = "Purple";
 
             Bitmap bild = Zeichne(ANZEIGE_DARSTELLUNG.DARSTELLUNG_2D, new[] { a, b, c }, optik);
             Assert.Equal(new[] { false, false, true }, new[] { a.BesterSchuss, b.BesterSchuss, c.BesterSchuss });
-            Assert.Equal(Color.Purple.ToArgb(), Farbe(bild, 94, 94));
+            Assert.Equal(Color.Purple.ToArgb(), Farbe(bild, 90, 90));
             Assert.Equal(Color.DodgerBlue.ToArgb(), Farbe(bild, 116, 100));
 
-            // The shaded view keeps only the best shot active.
-            Zeichne(ANZEIGE_DARSTELLUNG.DARSTELLUNG_3D, new[] { a, b, c }, optik);
-            Assert.Equal(new[] { false, false, true }, new[] { a.Aktiv, b.Aktiv, c.Aktiv });
+            // The shaded view shows only the best shot's hole and leaves the caller's shots active.
+            bild = Zeichne(ANZEIGE_DARSTELLUNG.DARSTELLUNG_3D, new[] { a, b, c }, optik);
+            Assert.Equal(Color.DimGray.ToArgb(), Farbe(bild, 90, 90));
+            Assert.NotEqual(Color.DimGray.ToArgb(), Farbe(bild, 116, 100));
+            Assert.Equal(new[] { true, true, true }, new[] { a.Aktiv, b.Aktiv, c.Aktiv });
         }
 
         [Fact]

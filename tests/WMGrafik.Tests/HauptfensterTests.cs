@@ -139,8 +139,8 @@ namespace WMGrafik.Tests
             {
                 frmExportSchussbild erster = new frmExportSchussbild();
                 erster.Show();
-                // Nothing stored yet: each choice shows the first entry of its list.
-                Assert.Equal(300, erster.Zoom);
+                // Nothing stored yet: the zoom is 100, each other choice the first entry of its list.
+                Assert.Equal(100, erster.Zoom);
                 Assert.Equal(100, erster.TransparenzRinge);
                 Assert.Equal((int)ANZEIGE_HALTEPUNKT.MIT_HALTEPUNKT, erster.GewaehlteHaltePunktDarstellung);
                 erster.GewaehlteScheibenDarstellung = (int)ANZEIGE_DARSTELLUNG.DARSTELLUNG_3D;

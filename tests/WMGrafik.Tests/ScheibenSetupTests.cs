@@ -90,8 +90,15 @@ namespace WMGrafik.Tests
             Assert.Equal(new[] { "LG" }, Gespeichert().Select(s => s.ScheibenKZ));
         }
 
+        private static void FuerAlle(frmScheibenSetup dialog, string tab, string button)
+        {
+            Ui.Control<TabControl>(dialog, "tabControl1").SelectedTab = Ui.Control<TabPage>(dialog, tab);
+            Ui.Antworte(DialogResult.Yes);
+            Ui.Klick(dialog, button);
+        }
+
         [Fact]
-        public void SchussFarbenFuerAlle_SpeichertDieGruppeInJedeScheibe()
+        public void FarbenFuerAlle_SpeichertJedeGruppeInJedeScheibe()
         {
             Ui.Run(() =>
             {
@@ -100,15 +107,25 @@ namespace WMGrafik.Tests
                 Ui.Control<Label>(dialog, "lblEinschussFillColor").BackColor = Color.Purple;
                 Ui.Control<Label>(dialog, "lblEinschuss10BorderColor").BackColor = Color.Orange;
                 WaehleSchluessel(Ui.Control<ComboBox>(dialog, "cmbEinschuss10LineWidth"), 4);
+                Ui.Control<Label>(dialog, "lblScheibenForeColor").BackColor = Color.Beige;
+                Ui.Control<Label>(dialog, "lblSpiegelBorderColor").BackColor = Color.Teal;
+                Ui.Control<Label>(dialog, "lblHaltepunktBorderColor").BackColor = Color.Navy;
+                Ui.Control<Label>(dialog, "lblTrefferzentrumColor").BackColor = Color.Maroon;
                 Ui.Control<TextBox>(dialog, "txtScheibenName").Text = "nicht gespeichert";
-                Ui.Control<TabControl>(dialog, "tabControl1").SelectedTab = Ui.Control<TabPage>(dialog, "tabSchuss");
-                Ui.Antworte(DialogResult.Yes);
-                Ui.Klick(dialog, "cmdAllColorSchuss");
+                FuerAlle(dialog, "tabSchuss", "cmdAllColorSchuss");
+                FuerAlle(dialog, "tabFarben2D", "cmdAllColorScheibe");
+                FuerAlle(dialog, "tabFarben2D", "cmdAllColorSpiegel");
+                FuerAlle(dialog, "tabHaltepunkt", "cmdAllHaltepunkt");
+                FuerAlle(dialog, "tabHaltepunkt", "cmdAllTrefferzentrum");
             });
             Scheiben[] alle = Gespeichert();
             Assert.All(alle, s => Assert.Equal("Purple", s.EinschussFillColor));
             Assert.All(alle, s => Assert.Equal("Orange", s.Einschuss10BorderColor));
             Assert.All(alle, s => Assert.Equal(4, s.Einschuss10LineWidth));
+            Assert.All(alle, s => Assert.Equal("Beige", s.ScheibenForeColor));
+            Assert.All(alle, s => Assert.Equal("Teal", s.SpiegelBorderColor));
+            Assert.All(alle, s => Assert.Equal("Navy", s.HaltepunktBorderColor));
+            Assert.All(alle, s => Assert.Equal("Maroon", s.TrefferzentrumColor));
             Assert.Equal(new[] { "Luftgewehr 10 m", "Luftpistole 10 m" }, alle.Select(s => s.ScheibenName));
         }
 

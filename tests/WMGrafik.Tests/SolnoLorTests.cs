@@ -17,6 +17,24 @@ namespace WMGrafik.Tests
         }
 
         [Fact]
+        public void Ganzzahlen_UeberDem16BitBereich()
+        {
+            Assert.Equal(40000, "40000".NumericInteger());
+            Assert.Equal(40000, "40000".NumericIntegerFromKeyWithNullOrMinusEins());
+            Assert.Equal(40000, "40000".NumericIntegerID());
+            Assert.Equal(40000, "40000".NumericIntegerIDWithNullBeiMinusEins());
+        }
+
+        [Fact]
+        public void ProzentToString_ZeigtDieZahlMitZweiStellen()
+        {
+            System.Globalization.CultureInfo bisher = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Assert.Equal("12,50 %", StringUtils.ProzentToString(12.5)); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = bisher; }
+        }
+
+        [Fact]
         public void NumericBool_NurLeerNullUndFalseSindFalsch()
         {
             Assert.False("".NumericBool());

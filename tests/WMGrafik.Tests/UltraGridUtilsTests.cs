@@ -58,6 +58,13 @@ namespace WMGrafik.Tests
         }
 
         [Fact]
+        public void SpaltenBreiteNachDaten_PasstZumLaengstenWert()
+        {
+            _grid._SetzeSpaltenBreiteNachDaten(5);
+            Assert.True(Spalte("Name").Width >= System.Windows.Forms.TextRenderer.MeasureText("Maier Bernd", _grid.Font).Width + 5, Spalte("Name").Width.ToString());
+        }
+
+        [Fact]
         public void LayoutUndSchrift_WerdenGespeichertUndGeladen()
         {
             _grid._HideAllColumns();

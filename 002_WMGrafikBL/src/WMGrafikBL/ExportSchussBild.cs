@@ -92,6 +92,8 @@ namespace WMGrafikBL
                     break;
             }
 
+            grafikflaeche.Dispose();
+            bmpImageZiel.Dispose();
             return true;
         }
 

@@ -91,43 +91,38 @@ namespace WMGrafikBL
             Brush scheibeBrush = new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.ScheibenForeColor3D));
             Brush spiegelBrush = new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.SpiegelForeColor3D));
 
-            if (ScheibeDaten.ScheibenAnzeigeWinkel != 0)
-            {
-                // The rotation is set here but is not reversed in this method, so it stays in
-                // effect on _e after drawing.
-                _e.TranslateTransform(pointX, pointY);
-                _e.RotateTransform(-Convert.ToInt32(ScheibeDaten.ScheibenAnzeigeWinkel));
-                _e.TranslateTransform(-pointX, -pointY);
-            }
+            // No rotation on _e here: ZeichnenScheibe3D below turns the target in the temporary
+            // bitmap, and the shadows stay unturned like the holes.
             _e.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 
             // The shadow offset is half a target unit, in pixels. With a factor of 1.88 that is
             // about 0.94 px down and to the right.
             float schattenV = Convert.ToSingle(0.5 * basisFaktor);
-            _e.FillRectangle(new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.ScheibenBackColor3D)), -1, -1, rectX + 1, rectY + 1);
-            _e.FillEllipse(new SolidBrush(Color.Gray), pointX - (ScheibenGesDurch / 2 - schattenV), pointY - (ScheibenGesDurch / 2 - schattenV), ScheibenGesDurch, ScheibenGesDurch);
+            using (Brush hintergrund = new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.ScheibenBackColor3D))) _e.FillRectangle(hintergrund, -1, -1, rectX + 1, rectY + 1);
+            _e.FillEllipse(Brushes.Gray, pointX - (ScheibenGesDurch / 2 - schattenV), pointY - (ScheibenGesDurch / 2 - schattenV), ScheibenGesDurch, ScheibenGesDurch);
 
             //hervorheben bester Schuss
             if (optikSchuss.BestenSchussHervorheben)
             {
-                // Best means the smallest |X|+|Y|, which is a diamond-shaped distance rather than
-                // a radius. A shot at (3,4) scores 7, while a shot at (5,0) scores 5 and wins. The
-                // start value 9999 means no shot with a sum of 9999 or more can become best.
+                // Best means the smallest distance from the centre. A shot at (3,3) is 4.24 away
+                // and beats one at (5,0). The start value 9999 means no shot 9999 or more away
+                // can become best.
                 double best = 9999;
                 foreach (Treffer einSchuss in einzelSchusses)
                 {
-                    double abstand = Math.Abs(einSchuss.X) + Math.Abs(einSchuss.Y);
+                    double abstand = Math.Sqrt(einSchuss.X * einSchuss.X + einSchuss.Y * einSchuss.Y);
                     if (abstand < best)
                     {
                         best = abstand;
                     }
                 }
-                // This pass writes to the caller's Treffer objects. Every shot that is not the
-                // best gets Aktiv = false, so it is skipped by both drawing loops here and stays
-                // inactive for later calls. On a tie, all tied shots stay active.
+                // This pass works on copies, so the caller's Treffer objects stay as they are.
+                // Every shot that is not the best gets Aktiv = false, so it is skipped by both
+                // drawing loops here. On a tie, all tied shots stay active.
+                einzelSchusses = einzelSchusses.Select(i => i.DeepClone<Treffer>()).ToList();
                 foreach (Treffer einSchuss in einzelSchusses)
                 {
-                    double abstand = Math.Abs(einSchuss.X) + Math.Abs(einSchuss.Y);
+                    double abstand = Math.Sqrt(einSchuss.X * einSchuss.X + einSchuss.Y * einSchuss.Y);
                     if (abstand != best)
                     {
                         einSchuss.Aktiv = false;
@@ -185,13 +180,17 @@ namespace WMGrafikBL
                     gfx.FillEllipse(einschussBrush, X, Y, durch, durch);
 
                     einschussPen.Dispose();
+                    einschussBrush.Dispose();
                 }
             }
             // This keys out the hole colour so the shadow ellipses already drawn on _e show
             // through where each shot sits.
             temp.MakeTransparent(transparentcolor);
             _e.DrawImageUnscaled(temp, 0, 0);
+            gfx.Dispose();
             temp.Dispose();
+            scheibeBrush.Dispose();
+            spiegelBrush.Dispose();
         }
 
         public void ZeichnenScheibe()
@@ -242,16 +241,18 @@ namespace WMGrafikBL
             if (Show3D)
             {
                 strichBreite = ScheibeDaten.ScheibenLineWidth3D.Value;
+                scheibeBrush.Dispose();
+                spiegelBrush.Dispose();
                 scheibeBrush = new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.ScheibenForeColor3D));
                 spiegelBrush = new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.SpiegelForeColor3D));
             }
             if (Show3D)
             {
-                graphics.FillRectangle(new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.ScheibenBackColor3D)), 0, 0, rectX, rectY);
+                using (Brush hintergrund = new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.ScheibenBackColor3D))) graphics.FillRectangle(hintergrund, 0, 0, rectX, rectY);
             }
             else
             {
-                graphics.FillRectangle(new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.ScheibenBackColor)), 0, 0, rectX, rectY);
+                using (Brush hintergrund = new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.ScheibenBackColor))) graphics.FillRectangle(hintergrund, 0, 0, rectX, rectY);
             }
             // The panel is rotated about its centre by the negative display angle. The same
             // rotation is undone with the opposite sign at the end of the method, so later drawing
@@ -534,6 +535,7 @@ namespace WMGrafikBL
                 }
                 ringBrush.Dispose();
                 spiegelBrushF.Dispose();
+                sf.Dispose();
             }
             if(ScheibeDaten.ScheibenAnzeigeWinkel != 0)
             {
@@ -585,17 +587,17 @@ namespace WMGrafikBL
                 double best = 9999;
                 foreach (Treffer einSchuss in einzelSchusses)
                 {
-                    double abstand = Math.Abs(einSchuss.X) + Math.Abs(einSchuss.Y);
+                    double abstand = Math.Sqrt(einSchuss.X * einSchuss.X + einSchuss.Y * einSchuss.Y);
                     if (abstand < best)
                     {
                         best = abstand;
                     }
                 }
                 // Unlike the shaded view, this pass sets only BesterSchuss and leaves Aktiv
-                // untouched. Every shot with the minimum |X|+|Y| is flagged when there is a tie.
+                // untouched. Every shot with the minimum distance is flagged when there is a tie.
                 foreach (Treffer einSchuss in einzelSchusses)
                 {
-                    double abstand = Math.Abs(einSchuss.X) + Math.Abs(einSchuss.Y);
+                    double abstand = Math.Sqrt(einSchuss.X * einSchuss.X + einSchuss.Y * einSchuss.Y);
                     if (abstand != best)
                     {
                         einSchuss.BesterSchuss = false;
@@ -606,6 +608,9 @@ namespace WMGrafikBL
                     }
                 }
             }
+            else
+                foreach (Treffer einSchuss in einzelSchusses)
+                    einSchuss.BesterSchuss = false;
             // OrderBy puts false before true, so the best shot is painted last and lies on top of
             // overlapping shots. The sort is stable, so the other shots keep their list order.
             foreach (Treffer einSchuss in einzelSchusses.OrderBy(i => i.BesterSchuss))
@@ -818,7 +823,7 @@ namespace WMGrafikBL
                     Y = Y - (size / 2);
                     if (FillRing)
                     {
-                        _e.FillEllipse(new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.HaltepunktFillColor)), X, Y, size, size);
+                        using (Brush fuellung = new SolidBrush(ColorFontUtils.ColorFromString(ScheibeDaten.HaltepunktFillColor))) _e.FillEllipse(fuellung, X, Y, size, size);
                     }
                     _e.DrawEllipse(haltepunktPen, X, Y, size, size);
                     break;
